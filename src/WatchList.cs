@@ -38,8 +38,8 @@ namespace ZalleDor
                     // Lines are read with an ASCII reader; each line must yield at least two
                     // comma-separated fields, or DataParse[1] throws and the catch ends loading
                     // partway.
-                    string[] WatchList = FileFunctions.ReadAsciiFile(WatchListPath, true);
-                    foreach (string WatchData in WatchList)
+                    string[] WatchListLines = FileFunctions.ReadAsciiFile(WatchListPath, true);
+                    foreach (string WatchData in WatchListLines)
                     {
                         VariablesWatchListRecords Record = new VariablesWatchListRecords();
                         List<string> DataParse = StringFunctions.ParseCommaDelimitedData(WatchData);
