@@ -51,9 +51,9 @@ namespace ZalleDor
             }
             catch (Exception Ex)
             {
-               // Shows only the exception message; records added before the failure stay in the
-               // list.
-               System.Windows.Forms.MessageBox.Show(Ex.Message, "Error Opening Watch List", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Information);
+                // Shows only the exception message; records added before the failure stay in the
+                // list.
+                MessageBox.Show(Ex.Message, "Error Opening Watch List", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             return;
         }
